@@ -903,9 +903,8 @@ namespace braletor
 								// The File column shows the text after the last '\\' or '/', so
 								// "C:\Music\a.ogg" shows as "a.ogg", and a line with neither
 								// separator shows whole. For a marked line the Path column keeps
-								// only what follows its first space. Save writes the marker
-								// directly before the path, so the path comes back intact only
-								// when the marker's first space is its last character.
+								// what follows the marker, which Save writes directly before the
+								// path.
 								string szFileName = line;
 								// If the line contains a path...
 								if (line.Contains(@"\") || line.Contains("/")) {
@@ -919,7 +918,7 @@ namespace braletor
 								if (line.StartsWith(braletor.Properties.Settings.Default.MissingFileComment) == true)
 								{
 									// Add the full path to the subitem, omitting the warning symbol
-									item.SubItems.Add(line.Substring(line.IndexOf(' ') + 1));
+									item.SubItems.Add(line.Substring(braletor.Properties.Settings.Default.MissingFileComment.Length));
 								} else {
 									// Add the full path to the subitem
 									item.SubItems.Add(line);
@@ -1095,9 +1094,8 @@ namespace braletor
 				{
 					// Create a line in the list of files
 					ListViewItem item = new ListViewItem();
-					// The dialog returns full Windows paths, so only '\\' is split here, whereas
-					// Open and SendPlaylist also split on '/'.
-					string szFile = curFile.Substring(curFile.LastIndexOf('\\') + 1);
+					// Split at the last '\\' or '/', as Open and SendPlaylist do.
+					string szFile = curFile.Substring(curFile.LastIndexOfAny(new char[] {'\\', '/'}) + 1);
 					// Set the text for the file column
 					item.Text = szFile;
 					// Add the full path to the subitem

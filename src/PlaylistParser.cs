@@ -79,19 +79,18 @@ namespace braletor
 
         private byte[] CleanXML(byte[] byStream)
         {
-            // Every '&' becomes "&amp;"; the four spare bytes keep the writes after a final '&'
-            // inside the buffer.
-            byte[] byCleanStream = new byte[Math.Max(MAX_PLAYLIST_DATA, byStream.Length + 4)];
+            // Every '&' becomes "&amp;", so each byte read takes at most five bytes.
+            byte[] byCleanStream = new byte[Math.Max(MAX_PLAYLIST_DATA, byStream.Length * 5)];
+            int iOut = 0;
             for (int i = 0; i < byStream.Length; i++)
             {
-                byCleanStream[i] = byStream[i];
+                byCleanStream[iOut++] = byStream[i];
                 if (byStream[i] == '&')
                 {
-                    byCleanStream[i + 1] = (byte)'a';
-                    byCleanStream[i + 2] = (byte)'m';
-                    byCleanStream[i + 3] = (byte)'p';
-                    byCleanStream[i + 4] = (byte)';';
-                    i += 4;
+                    byCleanStream[iOut++] = (byte)'a';
+                    byCleanStream[iOut++] = (byte)'m';
+                    byCleanStream[iOut++] = (byte)'p';
+                    byCleanStream[iOut++] = (byte)';';
                 }
             }
             return byCleanStream;
