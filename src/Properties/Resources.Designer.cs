@@ -10,12 +10,6 @@ namespace braletor.Properties
 		
 		private static global::System.Resources.ResourceManager resourceMan;
 		
-		private static global::System.Globalization.CultureInfo resourceCulture;
-		
-		internal Resources()
-		{
-		}
-		
 		[global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
 		internal static global::System.Resources.ResourceManager ResourceManager
 		{
@@ -29,24 +23,11 @@ namespace braletor.Properties
 			}
 		}
 		
-		[global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-		internal static global::System.Globalization.CultureInfo Culture
-		{
-			get
-			{
-				return resourceCulture;
-			}
-			set
-			{
-				resourceCulture = value;
-			}
-		}
-		
 		internal static global::System.Drawing.Icon IcoSC
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject("IcoSC", resourceCulture);
+				object obj = ResourceManager.GetObject("IcoSC");
 				return ((global::System.Drawing.Icon)(obj));
 			}
 		}
@@ -55,7 +36,7 @@ namespace braletor.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject("IcoSCPE", resourceCulture);
+				object obj = ResourceManager.GetObject("IcoSCPE");
 				return ((global::System.Drawing.Icon)(obj));
 			}
 		}
@@ -64,7 +45,7 @@ namespace braletor.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject("IconAbout", resourceCulture);
+				object obj = ResourceManager.GetObject("IconAbout");
 				return ((global::System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -73,7 +54,7 @@ namespace braletor.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject("IconArrowDown", resourceCulture);
+				object obj = ResourceManager.GetObject("IconArrowDown");
 				return ((global::System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -82,7 +63,7 @@ namespace braletor.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject("IconArrowUp", resourceCulture);
+				object obj = ResourceManager.GetObject("IconArrowUp");
 				return ((global::System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -91,7 +72,7 @@ namespace braletor.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject("IconCopy", resourceCulture);
+				object obj = ResourceManager.GetObject("IconCopy");
 				return ((global::System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -100,7 +81,7 @@ namespace braletor.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject("IconCross", resourceCulture);
+				object obj = ResourceManager.GetObject("IconCross");
 				return ((global::System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -109,7 +90,7 @@ namespace braletor.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject("IconDelete", resourceCulture);
+				object obj = ResourceManager.GetObject("IconDelete");
 				return ((global::System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -118,7 +99,7 @@ namespace braletor.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject("IconMinus", resourceCulture);
+				object obj = ResourceManager.GetObject("IconMinus");
 				return ((global::System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -127,7 +108,7 @@ namespace braletor.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject("IconNew", resourceCulture);
+				object obj = ResourceManager.GetObject("IconNew");
 				return ((global::System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -136,7 +117,7 @@ namespace braletor.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject("IconOpen", resourceCulture);
+				object obj = ResourceManager.GetObject("IconOpen");
 				return ((global::System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -145,7 +126,7 @@ namespace braletor.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject("IconPlus", resourceCulture);
+				object obj = ResourceManager.GetObject("IconPlus");
 				return ((global::System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -154,7 +135,7 @@ namespace braletor.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject("IconSave", resourceCulture);
+				object obj = ResourceManager.GetObject("IconSave");
 				return ((global::System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -163,7 +144,7 @@ namespace braletor.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject("IconSelectAll", resourceCulture);
+				object obj = ResourceManager.GetObject("IconSelectAll");
 				return ((global::System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -172,7 +153,7 @@ namespace braletor.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject("IconSelectNone", resourceCulture);
+				object obj = ResourceManager.GetObject("IconSelectNone");
 				return ((global::System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -181,7 +162,7 @@ namespace braletor.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject("IconSort", resourceCulture);
+				object obj = ResourceManager.GetObject("IconSort");
 				return ((global::System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -190,7 +171,7 @@ namespace braletor.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject("IconTick", resourceCulture);
+				object obj = ResourceManager.GetObject("IconTick");
 				return ((global::System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -199,7 +180,7 @@ namespace braletor.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject("IconWait", resourceCulture);
+				object obj = ResourceManager.GetObject("IconWait");
 				return ((global::System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -208,7 +189,7 @@ namespace braletor.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject("IconWarning", resourceCulture);
+				object obj = ResourceManager.GetObject("IconWarning");
 				return ((global::System.Drawing.Bitmap)(obj));
 			}
 		}
@@ -217,7 +198,7 @@ namespace braletor.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject("LogoRadiation", resourceCulture);
+				object obj = ResourceManager.GetObject("LogoRadiation");
 				return ((global::System.Drawing.Bitmap)(obj));
 			}
 		}
