@@ -2,6 +2,7 @@ namespace braletor
 {
 	using System;
 	using System.IO;
+	using System.Linq;
 	using System.Drawing;
 	using System.ComponentModel;
 	using System.Windows.Forms;
@@ -623,11 +624,16 @@ namespace braletor
 		{
 			// Update the status
 			UpdateStatus(braletor.Properties.Resources.IconWait, "Loading settings...");
-			// Upgrade the settings and load them
-			braletor.Properties.Settings.Default.Upgrade();
+			// Upgrade the settings once for this version, then load them
+			if (braletor.Properties.Settings.Default.UpgradeRequired == true)
+			{
+				braletor.Properties.Settings.Default.Upgrade();
+				braletor.Properties.Settings.Default.UpgradeRequired = false;
+				braletor.Properties.Settings.Default.Save();
+			}
 			// Upgrade carries values stored by an earlier build of the application into the
-			// current user settings. Reload then rereads the stored values so the properties below
-			// see them.
+			// current user settings, the first time this version starts. Reload then rereads the
+			// stored values so the properties below see them.
 			braletor.Properties.Settings.Default.Reload();
 			// Set the position of the form to the last remembered position
 			Left = braletor.Properties.Settings.Default.WindowPosX;
@@ -677,10 +683,13 @@ namespace braletor
 				braletor.Properties.Settings.Default.WindowSizeW = Width;
 				braletor.Properties.Settings.Default.WindowSizeH = Height;
 			}
-			// Remember whether or not the form was maximized
-			braletor.Properties.Settings.Default.WindowState = WindowState;
-			// WindowState is stored in every state. Save writes all values to the user config, and
-			// LoadSettings reads them back on the next start.
+			// Remember whether or not the form was maximized; a minimized form keeps the last state
+			if (WindowState != FormWindowState.Minimized)
+			{
+				braletor.Properties.Settings.Default.WindowState = WindowState;
+			}
+			// Save writes all values to the user config, and LoadSettings reads them back on the
+			// next start.
 			braletor.Properties.Settings.Default.Save();
 			// Update the status
 			UpdateStatus();
@@ -924,7 +933,7 @@ namespace braletor
 									item.SubItems.Add(line);
 								}
 								// If the file doesn't exist...
-								if (File.Exists(line) == false)
+								if (File.Exists(item.SubItems[1].Text) == false)
 								{
 									// Color the item to indicate the file can't be found
 									item.ForeColor = Color.Maroon;
@@ -1004,11 +1013,17 @@ namespace braletor
 			// closes.
 			FormImport myForm = new FormImport();
 			myForm.ShowDialog(this);
+			myForm.Dispose();
 		}
 		
 		// Load the given playlist into the list of files
 		public void SendPlaylist(string[] szFiles)
 		{
+			// Show a prompt to save any unsaved changes first; Cancel keeps the list as it is
+			if (DiscardChanges() == false)
+			{
+				return;
+			}
 			// Update the status
 			UpdateStatus(braletor.Properties.Resources.IconWait, "Clearing...");
 			// Clear the list of files
@@ -1192,8 +1207,8 @@ namespace braletor
 			// If there is at least one item selected...
 			if (listFiles.SelectedItems.Count > 0)
 			{
-				// For each selected item...
-				foreach (ListViewItem item in listFiles.SelectedItems)
+				// For each selected item, from the bottom up so that neighbours don't swap back...
+				foreach (ListViewItem item in listFiles.SelectedItems.Cast<ListViewItem>().Reverse())
 				{
 					// Get the index of the item
 					int i = item.Index;
@@ -1297,6 +1312,9 @@ namespace braletor
 			{
 				// Reset all settings for this application
 				braletor.Properties.Settings.Default.Reset();
+				// Keep the defaults: an earlier version's values are not carried over again
+				braletor.Properties.Settings.Default.UpgradeRequired = false;
+				braletor.Properties.Settings.Default.Save();
 				// Load the reset settings
 				LoadSettings();
 			}

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -58,7 +59,7 @@ namespace braletor
                         ParseTXT();
                         break;
                     case "WAX":
-                        ParseWPL();
+                        ParseASX();
                         break;
                     case "WPL":
                         ParseWPL();
@@ -143,6 +144,8 @@ namespace braletor
         private void ParseM3U(bool utf8)
         {
             int iPos = 0;
+            // An M3U is Latin-1 and an M3U8 is UTF-8, so an M3U's lines are read again from its bytes
+            if (!utf8) this.szPlaylistData = Encoding.GetEncoding(28591).GetString(this.byPlaylistData).Split(Environment.NewLine.ToCharArray());
             foreach (string szLine in this.szPlaylistData)
             {
                 if (iPos >= MAX_PLAYLIST_FILES) break;
@@ -166,7 +169,7 @@ namespace braletor
                 // "song.mp3".
                 if (!szLine.StartsWith("[") && szLine.Trim().Length > 0 && szLine.ToLower().Trim().StartsWith("file"))
                 {
-                    this.szFiles[iPos] = szLine.Trim().Substring(szLine.IndexOf('=') + 1);
+                    this.szFiles[iPos] = szLine.Trim().Substring(szLine.Trim().IndexOf('=') + 1);
                     iPos++;
                 }
             }

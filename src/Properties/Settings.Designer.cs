@@ -155,5 +155,20 @@ namespace braletor.Properties
 				this["WindowState"] = value;
 			}
 		}
+		
+		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+		[global::System.Configuration.UserScopedSettingAttribute()]
+		[global::System.Configuration.DefaultSettingValueAttribute("True")]
+		public bool UpgradeRequired
+		{
+			get
+			{
+				return ((bool)(this["UpgradeRequired"]));
+			}
+			set
+			{
+				this["UpgradeRequired"] = value;
+			}
+		}
 	}
 }

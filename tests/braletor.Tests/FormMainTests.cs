@@ -208,6 +208,13 @@ namespace braletor.Tests
 				Assert.True(Enabled(form, "menuItemMoveUp"));
 				Assert.False(Enabled(form, "menuItemMoveDown"));
 				Assert.StartsWith("* ", form.Text);
+
+				// Two neighbours move down together
+				Ui.Click(form, "menuItemSelectNone");
+				Ui.List(form).Items[0].Selected = true;
+				Ui.List(form).Items[1].Selected = true;
+				Ui.Click(form, "menuItemMoveDown");
+				Assert.Equal(new[] { "b.ogg", "a.ogg", "c.ogg" }, Ui.Rows(form).Select(r => r.Split('|')[0]));
 			}
 		}
 

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -38,6 +39,12 @@ namespace braletor.Tests
 				string szFolder = Path.GetDirectoryName(szM3u) + "/";
 				Assert.Equal(new[] { "a.ogg|/music/a.ogg", "b.ogg|" + szFolder + "b.ogg" }, Ui.Rows(form));
 				Assert.StartsWith("* ", form.Text);
+
+				// The imported list is not saved, so the next import asks first, and Cancel keeps it
+				string szOther = Playlist("c.m3u", "/music/c.ogg\n");
+				seen = Ui.Answer(() => Ui.Click(form, "menuFileImport"), d => { Pick(false, szOther)(d); Ui.Press("OK")(d); }, Ui.Press("Cancel"));
+				Assert.Equal(new[] { "Import Playlist", "Do you want to save your changes first?" }, seen);
+				Assert.Equal(new[] { "a.ogg|/music/a.ogg", "b.ogg|" + szFolder + "b.ogg" }, Ui.Rows(form));
 			}
 		}
 
@@ -104,6 +111,22 @@ namespace braletor.Tests
 			seen = Ui.Answer(() => szFiles = new PlaylistParser().Parse("ASX", szAsx), Ui.Press("No"), Ui.Press("OK"));
 			Assert.StartsWith("XML exception: ", seen[1]);
 			Assert.Null(szFiles[0]);
+
+			// A WAX playlist is written in the same ASX form
+			string szWax = Playlist("b.wax", "<ASX version=\"3.0\"><Entry><Ref href=\"/music/b.mp3\"/></Entry></ASX>");
+			Ui.Answer(() => szFiles = new PlaylistParser().Parse("WAX", szWax), Ui.Press("No"));
+			Assert.Equal(new[] { "/music/b.mp3", null }, szFiles.Take(2));
+		}
+
+		[Fact]
+		public void M3uIsReadAsLatin1AndM3u8AsUtf8()
+		{
+			string szM3u = Playlist("a.m3u", "");
+			File.WriteAllBytes(szM3u, Encoding.GetEncoding(28591).GetBytes("/m/caf\u00e9.ogg\n"));
+			string szM3u8 = Playlist("a.m3u8", "/m/caf\u00e9.ogg\n");
+
+			Assert.Equal("/m/caf\u00e9.ogg", new PlaylistParser().Parse("M3U", szM3u)[0]);
+			Assert.Equal("/m/caf\u00e9.ogg", new PlaylistParser().Parse("M3U8", szM3u8)[0]);
 		}
 	}
 }
