@@ -260,10 +260,7 @@ namespace braletor
 			// 
 			this.menuItemDeleteAll.Image = braletor.Properties.Resources.IconDelete;
 			this.menuItemDeleteAll.Name = "menuItemDeleteAll";
-			this.menuItemDeleteAll.ShortcutKeys = ((System.Windows.Forms.Keys)((((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Space)
-						| System.Windows.Forms.Keys.Back)
-						| System.Windows.Forms.Keys.MButton)
-						| System.Windows.Forms.Keys.RButton));
+			this.menuItemDeleteAll.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Delete)));
 			this.menuItemDeleteAll.Size = new System.Drawing.Size(210, 22);
 			this.menuItemDeleteAll.Text = "Delete All";
 			this.menuItemDeleteAll.Click += new System.EventHandler(this.menuItemDeleteAll_Click);
@@ -277,9 +274,7 @@ namespace braletor
 			// 
 			this.menuItemMoveUp.Image = braletor.Properties.Resources.IconArrowUp;
 			this.menuItemMoveUp.Name = "menuItemMoveUp";
-			this.menuItemMoveUp.ShortcutKeys = ((System.Windows.Forms.Keys)((((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Space)
-						| System.Windows.Forms.Keys.MButton)
-						| System.Windows.Forms.Keys.RButton)));
+			this.menuItemMoveUp.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Up)));
 			this.menuItemMoveUp.Size = new System.Drawing.Size(210, 22);
 			this.menuItemMoveUp.Text = "Move Up";
 			this.menuItemMoveUp.Click += new System.EventHandler(this.menuItemMoveUp_Click);
@@ -288,7 +283,7 @@ namespace braletor
 			// 
 			this.menuItemMoveDown.Image = braletor.Properties.Resources.IconArrowDown;
 			this.menuItemMoveDown.Name = "menuItemMoveDown";
-			this.menuItemMoveDown.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.Back))))));
+			this.menuItemMoveDown.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Down)));
 			this.menuItemMoveDown.Size = new System.Drawing.Size(210, 22);
 			this.menuItemMoveDown.Text = "Move Down";
 			this.menuItemMoveDown.Click += new System.EventHandler(this.menuItemMoveDown_Click);
