@@ -171,9 +171,8 @@ namespace braletor
 
 		private void cmdOK_Click( object sender, EventArgs e )
 		{
-			Form f = Owner;
 			// send every listed row, which holds the earlier playlists too when appending
-			( (FormMain)f ).SendPlaylist( listFiles.Items.Cast<ListViewItem>().Select( i => i.SubItems[1].Text ).ToArray() );
+			( (FormMain)Owner ).SendPlaylist( listFiles.Items.Cast<ListViewItem>().Select( i => i.SubItems[1].Text ).ToArray() );
 			this.Close();
 		}
 

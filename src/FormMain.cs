@@ -971,7 +971,7 @@ namespace braletor
 					File.Delete(szBackup);
 				}
 				// Copy the current playlist to the backup file
-				File.Copy(szPlaylist, szPlaylist + ".bak");
+				File.Copy(szPlaylist, szBackup);
 			}
 				
 			// Create the playlist file

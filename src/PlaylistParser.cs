@@ -152,8 +152,7 @@ namespace braletor
                 // Lines beginning with '#' are M3U directives such as #EXTINF, not paths.
                 if (!szLine.StartsWith("#") && szLine.Trim().Length > 0)
                 {
-                    if (utf8) this.szFiles[iPos] = szLine.Trim();
-                    else this.szFiles[iPos] = szLine.Trim();
+                    this.szFiles[iPos] = szLine.Trim();
                     iPos++;
                 }
             }
