@@ -41,27 +41,27 @@ namespace braletor
 			for ( i = 0; i < MAX_PLAYLIST_TYPES; i++ ) { oPlaylistTypes[i] = new PlaylistType(); }
 
 			// grab file filter from settings, then split it by line; the first and last lines are skipped
-			string s = Properties.Settings.Default.PlaylistFilter.Replace( Environment.NewLine, "\n" );
-			string[] b = s.Split( '\n' );
+			string szFilter = Properties.Settings.Default.PlaylistFilter.Replace( Environment.NewLine, "\n" );
+			string[] szLines = szFilter.Split( '\n' );
 
 			// split into type specific extensions
 			int x = 0;
-			foreach ( string l in b )
+			foreach ( string szLine in szLines )
 			{
 				// The filter's first and last lines are not types, so line x fills type x - 1.
 				// Each middle line reads "Name|*.ext;*.ext".
-				if ( x == 0 || x == b.Length - 1 ) { x++; continue; }
+				if ( x == 0 || x == szLines.Length - 1 ) { x++; continue; }
 
-				string[] c = l.Split( '|' );
-				oPlaylistTypes[x - 1].Name( c[0] );
+				string[] szParts = szLine.Split( '|' );
+				oPlaylistTypes[x - 1].Name( szParts[0] );
 
-				string[] d = c[1].Split( ';' );
+				string[] szExts = szParts[1].Split( ';' );
 				int j;
-				for ( j = 0; j < d.Length; j++ )
+				for ( j = 0; j < szExts.Length; j++ )
 				{
 					// Substring(2) drops the leading "*." so "*.m3u" is stored as "M3U", matching
 					// the upper-cased extension taken from the chosen file.
-					oPlaylistTypes[x - 1].Extension( j, d[j].Substring( 2 ).ToUpper().Trim() );	// strip the beginning {*} and {.}
+					oPlaylistTypes[x - 1].Extension( j, szExts[j].Substring( 2 ).ToUpper().Trim() );	// strip the beginning {*} and {.}
 				}
 				x++;
 			}
@@ -77,11 +77,11 @@ namespace braletor
 
 			// determine the type by checking the type extension against the file
 			string szTmpType = "Unknown";
-			int i, x; for ( i = 0x00; i < MAX_PLAYLIST_TYPES; i++ )
+			int i, x; for ( i = 0; i < MAX_PLAYLIST_TYPES; i++ )
 			{
 				// Types are filled in order, so the first one without a name ends the list.
 				if ( oPlaylistTypes[i].Name() == null ) { break; }
-				for ( x = 0x00; x < MAX_PLAYLIST_EXTS; x++ )
+				for ( x = 0; x < MAX_PLAYLIST_EXTS; x++ )
 				{
 					// No break here, so if several types share an extension, the last matching
 					// type wins.
@@ -115,20 +115,20 @@ namespace braletor
 			}
 
 			// add them to listView
-			foreach ( string l in szPlaylistFiles )
+			foreach ( string szPath in szPlaylistFiles )
 			{
-				if ( l == null ) { break; }
+				if ( szPath == null ) { break; }
 				ListViewItem lvi = new ListViewItem();
 
-				string szNameTemp = l;
+				string szNameTemp = szPath;
 				// Shows only the text after the last slash or backslash, so "C:\Music\a.mp3" is
 				// listed as "a.mp3".
-				if ( l.Contains( '\\' ) || l.Contains( '/' ) ) { szNameTemp = l.Substring( l.LastIndexOfAny( new char[2] { '\\', '/' } ) + 1 ); }
+				if ( szPath.Contains( '\\' ) || szPath.Contains( '/' ) ) { szNameTemp = szPath.Substring( szPath.LastIndexOfAny( new char[2] { '\\', '/' } ) + 1 ); }
 				lvi.Text = szNameTemp;
-				lvi.SubItems.Add( l );
+				lvi.SubItems.Add( szPath );
 
 				// if file doesn't exist, mark it as red / indicate it's missing to user
-				if ( !System.IO.File.Exists( l ) )
+				if ( !System.IO.File.Exists( szPath ) )
 				{
 					lvi.ForeColor = Color.Maroon;
 					lvi.BackColor = Color.Pink;
